@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.OleDb;
+using OBMEVAN.Data.IDAL;
+using OBMEVAN.Data.DBUtility;//Please add references
+using OBMEVAN.Data.Model;
+namespace OBMEVAN.Data.OleDbDAL
+{
+	/// <summary>
+	/// 数据访问类:AuthPermission
+	/// </summary>
+	public class AuthPermissionDal:IAuthPermission
+	{
+		public AuthPermissionDal()
+		{}
+
+
+		public int  GetMaxId()
+		{
+		return DbHelperOleDb.GetMaxID("id", "auth_permission"); 
+		}
+
+
+
+		/// <summary>
+		/// 是否存在该记录
+		/// </summary>
+		public bool Exists(int id)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select count(1) from auth_permission");
+			strSql.Append(" where id=@p_id");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
+			parameters[0].Value = id;
+
+			return DbHelperOleDb.Exists(strSql.ToString(),parameters);
+		}
+
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public int  Add(AuthPermission model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into auth_permission(");
+			strSql.Append("name,content_type_id,codename)");
+			strSql.Append(" values (");
+			strSql.Append("@p_name,@p_content_type_id,@p_codename)");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@p_name", OleDbType.VarChar,50),
+					new OleDbParameter("@p_content_type_id", OleDbType.Integer,4),
+					new OleDbParameter("@p_codename", OleDbType.VarChar,50)};
+			parameters[0].Value = model.name;
+			parameters[1].Value = model.content_type_id;
+			parameters[2].Value = model.codename;
+
+			return DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public bool Update(AuthPermission model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("update auth_permission set ");
+			strSql.Append("name=@p_name,");
+			strSql.Append("content_type_id=@p_content_type_id,");
+			strSql.Append("codename=@p_codename");
+			strSql.Append(" where id=@p_id");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@p_name", OleDbType.VarChar,50),
+					new OleDbParameter("@p_content_type_id", OleDbType.Integer,4),
+					new OleDbParameter("@p_codename", OleDbType.VarChar,50),
+					new OleDbParameter("@p_id", OleDbType.Integer,4)};
+			parameters[0].Value = model.name;
+			parameters[1].Value = model.content_type_id;
+			parameters[2].Value = model.codename;
+			parameters[3].Value = model.id;
+
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(int id)
+		{
+			
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from auth_permission ");
+			strSql.Append(" where id=@p_id");
+			OleDbParameter[] parameters = {
+					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
+			parameters[0].Value = id;
+
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		/// <summary>
+		/// 批量删除数据
+		/// </summary>
+		public bool DeleteList(string  idlist )
+		{
+			foreach (string idItem in (idlist ?? "").Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(idItem.Trim(), out idValue))
+				{
+					return false;
+				}
+			}
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from auth_permission ");
+			strSql.Append(" where id in ("+idlist + ")  ");
+			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public  AuthPermission DataConvert(DataRow dr)
+		{
+			AuthPermission model=new AuthPermission();
+			if (dr["id"]!=null && dr["id"].ToString()!="")
+			{
+				model.id=int.Parse(dr["id"].ToString());
+			}
+			if (dr["name"]!=null && dr["name"].ToString()!="")
+			{
+				model.name=dr["name"].ToString();
+			}
+			if (dr["content_type_id"]!=null && dr["content_type_id"].ToString()!="")
+			{
+				model.content_type_id=int.Parse(dr["content_type_id"].ToString());
+			}
+			if (dr["codename"]!=null && dr["codename"].ToString()!="")
+			{
+				model.codename=dr["codename"].ToString();
+			}
+			return model;
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public OBMEVAN.Data.Model.AuthPermission GetModel(int id)
+		{
+			
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select  ");
+			strSql.Append(" id,name,content_type_id,codename ");
+			strSql.Append(" from auth_permission ");
+			strSql.Append(" where id="+id+"" );
+			DataSet ds=DbHelperOleDb.Query(strSql.ToString());
+			if(ds!=null && ds.Tables.Count>0 && ds.Tables[0].Rows.Count>0)
+			{
+				return DataConvert(ds.Tables[0].Rows[0]);
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select id,name,content_type_id,codename ");
+			strSql.Append(" FROM auth_permission ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			return DbHelperOleDb.Query(strSql.ToString());
+		}
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        public void InitTable()
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("delete from auth_permission");
+            DbHelperOleDb.ExecuteSql(strSql.ToString());
+        }
+	}
+}

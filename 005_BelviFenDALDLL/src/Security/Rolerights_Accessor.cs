@@ -1,0 +1,62 @@
+namespace BelviFen.DAL.DLL.Security
+{
+    
+    
+    /// <summary>
+    ///Rolerights_Accessor 的访问器类，旨在包含所有 Rolerights 单元测试的
+    ///PrivateObject 参数。
+    ///</summary>
+    [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("BelviFen.DAL.DLL.Security.Rolerights")]
+    public class Rolerights_Accessor : DalManager_Accessor<global::BelviFen.DomainModel.Entities.Rolerights>
+    {
+        
+        /// <summary>
+        ///取得或设置由特殊访问器所访问的目标对象中的字段或属性，
+        ///这是一个属性<see cref="PrivateType"/>及变更本属性<see cref="PrivateObject"/>所
+        ///取得的值
+        ///</summary>
+        static protected global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType m_privateType;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Usage", "CA2207:InitializeValueTypeStaticFields")]
+        static Rolerights_Accessor()
+        {
+            // The Rolerights type is loaded by this full name, which includes the version.
+            m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("BelviFen.DAL, Version=2.1.0.48, Culture=neutral, PublicKeyToken=null", "BelviFen.DAL.DLL.Security.Rolerights");
+        }
+        
+        /// <summary>
+        ///初始化 Rolerights_Accessor 类的新实例，包含要
+        ///访问的指定对象。
+        ///</summary>
+        /// <param name="target">
+        /// <see cref="Object"/> 即 Rolerights_Accessor 正访问的代理对象。
+        ///</param>
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Performance", "CA1805:Do not initialize unnecessarily", Justification="Code is generated")]
+        public Rolerights_Accessor(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject target) : 
+                base(target)
+        {
+        }
+        
+        /// <summary>
+        ///获取用于对静态成员访问的<see cref="global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType"/>对象(能够使用
+        ///泛型访问器)。
+        ///</summary>
+        public static global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType ShadowedType
+        {
+            get
+            {
+                return Rolerights_Accessor.m_privateType;
+            }
+        }
+        
+        /// <summary>
+        ///获取要使用访问元素的代理的<see cref="global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject"/>。
+        ///</summary>
+        public static global::BelviFen.DAL.DLL.Security.Rolerights_Accessor AttachShadow(object value)
+        {
+            // This class adds no members of its own, so only the base accessor members are
+            // reachable.
+            return new global::BelviFen.DAL.DLL.Security.Rolerights_Accessor(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(value, Rolerights_Accessor.m_privateType));
+        }
+    }
+}
