@@ -1,0 +1,1 @@
+namespace OBMEVAN.Host { class Program { static void Main() { } } }
