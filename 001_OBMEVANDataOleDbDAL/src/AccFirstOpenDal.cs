@@ -170,12 +170,15 @@ namespace OBMEVAN.Data.OleDbDAL
             OleDbParameter[] parameters = {
 					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
             parameters[0].Value = id;
+            //先删除这些首卡开门规则的人员
+            OleDbParameter[] empParameters = {
+					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
+            empParameters[0].Value = id;
+            DbHelperOleDb.ExecuteSql("delete from acc_firstopen_emp where accfirstopen_id in (select id from acc_firstopen where timeseg_id=@p_id)", empParameters);
 
             int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
-                AccFirstOpenEmpDal dal = new AccFirstOpenEmpDal();
-                dal.DeleteByOpenID(id);			
                 return true;
             }
             else
@@ -197,12 +200,15 @@ namespace OBMEVAN.Data.OleDbDAL
             OleDbParameter[] parameters = {
 					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
             parameters[0].Value = id;
+            //先删除这些首卡开门规则的人员
+            OleDbParameter[] empParameters = {
+					new OleDbParameter("@p_id", OleDbType.Integer,4)			};
+            empParameters[0].Value = id;
+            DbHelperOleDb.ExecuteSql("delete from acc_firstopen_emp where accfirstopen_id in (select id from acc_firstopen where door_id=@p_id)", empParameters);
 
             int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
-                AccFirstOpenEmpDal dal = new AccFirstOpenEmpDal();
-                dal.DeleteByOpenID(id);
                 return true;
             }
             else

@@ -24,13 +24,13 @@ namespace OBMEVAN.Data.OleDbDAL
             return DbHelperOleDb.GetMaxID("id", "acc_holidays");
         }
         /// <summary>
-        /// 按条件查询acc_levelset的id，无结果时返回-1
+        /// 按条件查询acc_holidays的id，无结果时返回-1
         /// </summary>
         public int Search(string strdata)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select id ");
-            strSql.Append(" FROM acc_levelset ");
+            strSql.Append(" FROM acc_holidays ");
             if (strdata.Trim() != "")
             {
                 strSql.Append(" where " + strdata);

@@ -85,20 +85,22 @@ namespace OBMEVAN.Data.OleDbDAL
 			strSql.Append(" where id=@p_id");
 			// OleDb binds parameters by position, not by name, so this array must keep the same
 			// order as the placeholders in the SQL text: id first, because it appears first in the
-			// SET list.
+			// SET list, and again last for the where clause.
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@p_id", OleDbType.Integer,4),
 					new OleDbParameter("@p_acclevelset_id", OleDbType.Integer,4),
 					new OleDbParameter("@p_accdoor_id", OleDbType.Integer,4),
 					new OleDbParameter("@accdoor_no_exp", OleDbType.Integer,4),
 					new OleDbParameter("@accdoor_device_id", OleDbType.Integer,4),
-					new OleDbParameter("@level_timeseg_id", OleDbType.Integer,4)};
+					new OleDbParameter("@level_timeseg_id", OleDbType.Integer,4),
+					new OleDbParameter("@p_id", OleDbType.Integer,4)};
 			parameters[0].Value = model.id;
 			parameters[1].Value = model.acclevelset_id;
 			parameters[2].Value = model.accdoor_id;
 			parameters[3].Value = model.accdoor_no_exp;
 			parameters[4].Value = model.accdoor_device_id;
 			parameters[5].Value = model.level_timeseg_id;
+			parameters[6].Value = model.id;
 
 			int rows=OBMEVAN.Data.DBUtility.DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			// False when no row has model.id, so nothing was changed.

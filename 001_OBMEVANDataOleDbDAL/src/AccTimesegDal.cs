@@ -26,7 +26,7 @@ namespace OBMEVAN.Data.OleDbDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select id ");           
-            strSql.Append(" FROM acc_levelset ");
+            strSql.Append(" FROM acc_timeseg ");
             OleDbParameter[] parameters = new OleDbParameter[0];
             if (strdata.Trim() != "")
             {

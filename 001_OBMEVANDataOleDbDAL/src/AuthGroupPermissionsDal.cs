@@ -81,10 +81,12 @@ namespace OBMEVAN.Data.OleDbDAL
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@p_id", OleDbType.Integer,4),
 					new OleDbParameter("@p_group_id", OleDbType.Integer,4),
-					new OleDbParameter("@p_permission_id", OleDbType.Integer,4)};
+					new OleDbParameter("@p_permission_id", OleDbType.Integer,4),
+					new OleDbParameter("@p_id", OleDbType.Integer,4)};
 			parameters[0].Value = model.id;
 			parameters[1].Value = model.group_id;
 			parameters[2].Value = model.permission_id;
+			parameters[3].Value = model.id;
 
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)

@@ -84,8 +84,8 @@ namespace OBMEVAN.Data.SqlDbDAL
 					new SqlParameter("@p_card_intervaltime", SqlDbType.Int,4),
 					new SqlParameter("@p_reader_type", SqlDbType.Int,4),
 					new SqlParameter("@p_is_att", SqlDbType.Bit),
-					new SqlParameter("@p_force_pwd", SqlDbType.VarChar,18),
-					new SqlParameter("@p_supper_pwd", SqlDbType.VarChar,18),
+					new SqlParameter("@p_force_pwd", SqlDbType.VarChar,50),
+					new SqlParameter("@p_supper_pwd", SqlDbType.VarChar,50),
 					new SqlParameter("@p_door_sensor_status", SqlDbType.Int,4),
 					new SqlParameter("@p_map_id", SqlDbType.Int,4),
                     new SqlParameter("@p_duration_apb", SqlDbType.Int),
@@ -561,11 +561,11 @@ namespace OBMEVAN.Data.SqlDbDAL
         }
 
         /// <summary>
-        /// 获得本地ACCESS数据记录总数
+        /// 获得数据记录总数
         /// </summary>
         public int GetListCount(string strWhere)
         {
-            DataSet ds = DbHelperOleDbEx.Query(strWhere.ToString());
+            DataSet ds = DbHelperSqlDbEx.Query(strWhere.ToString());
             DataTable dt = new DataTable();
             dt = ds.Tables[0];
             return dt.Rows.Count;

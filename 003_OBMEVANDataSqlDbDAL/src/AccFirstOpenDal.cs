@@ -168,15 +168,17 @@ namespace OBMEVAN.Data.SqlDbDAL
 			SqlParameter[] parameters = {
 					new SqlParameter("@p_id", SqlDbType.Int,4)			};
 			parameters[0].Value = id;
+			//先删除这些首卡开门规则的人员
+			SqlParameter[] empParameters = {
+					new SqlParameter("@p_id", SqlDbType.Int,4)			};
+			empParameters[0].Value = id;
+			DbHelperSQL.ExecuteSql("delete from acc_firstopen_emp where accfirstopen_id in (select id from acc_firstopen where door_id=@p_id)", empParameters);
 
 			// The id here is a door id, and several rules may match it. True means one or more
 			// rows were removed.
 			int rows=DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
 			{
-                AccFirstOpenEmpDal accFirstOpenEmpDal = new AccFirstOpenEmpDal();
-                // The door id is passed where DeleteByOpenID expects an opening-rule id.
-                accFirstOpenEmpDal.DeleteByOpenID(id);//删除首卡开门人员信息
 				return true;
 			}
 			else
@@ -196,15 +198,16 @@ namespace OBMEVAN.Data.SqlDbDAL
 			SqlParameter[] parameters = {
 					new SqlParameter("@p_id", SqlDbType.Int,4)			};
 			parameters[0].Value = id;
+			//先删除这些首卡开门规则的人员
+			SqlParameter[] empParameters = {
+					new SqlParameter("@p_id", SqlDbType.Int,4)			};
+			empParameters[0].Value = id;
+			DbHelperSQL.ExecuteSql("delete from acc_firstopen_emp where accfirstopen_id in (select id from acc_firstopen where timeseg_id=@p_id)", empParameters);
 
 			// The id here is a time-segment id. Several rules may share it.
 			int rows=DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
 			{
-                AccFirstOpenEmpDal accFirstOpenEmpDal = new AccFirstOpenEmpDal();
-                // As in DeleteByDoorId, the time-segment id is passed where an opening-rule id is
-                // expected.
-                accFirstOpenEmpDal.DeleteByOpenID(id);//删除首卡开门人员信息
 				return true;
 			}
 			else

@@ -35,7 +35,7 @@ namespace OBMEVAN.Data.SqlDbDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select id ");
-            strSql.Append(" FROM acc_levelset ");
+            strSql.Append(" FROM acc_timeseg ");
             if (strdata.Trim() != "")
             {
                 strSql.Append(" where timeseg_name=@p_timeseg_name");

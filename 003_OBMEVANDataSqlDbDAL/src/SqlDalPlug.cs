@@ -24,8 +24,6 @@ namespace OBMEVAN.Data.SqlDbDAL
             base.Load();
             if (Application != null)
             {
-                // Only DbHelperSQL is updated on a later change. DbHelperSqlDbEx keeps the string
-                // it was given here.
                 Application.ConnectionStringCahengedEvent += new EventHandler(Application_ConnectionStringCahengedEvent);
 
                 DbHelperSQL.connectionString = Application.ConnectionString;
@@ -124,6 +122,7 @@ namespace OBMEVAN.Data.SqlDbDAL
         void Application_ConnectionStringCahengedEvent(object sender, EventArgs e)
         {
             DbHelperSQL.connectionString = Application.ConnectionString;
+            DbHelperSqlDbEx.ConnectionString = Application.ConnectionString;
         }
 
         /// <summary>

@@ -167,6 +167,7 @@ namespace OBMEVAN.Data.SqlDbDAL
             {
                 DbHelperSqlDbEx.Open();
                 StringBuilder strSql = new StringBuilder();
+                List<SqlParameter> photos = new List<SqlParameter>();
                 for (int i = 0; i < list.Count;i++ )
                 {
                     UserInfo model=list[i];
@@ -242,8 +243,11 @@ namespace OBMEVAN.Data.SqlDbDAL
                     {
                         privilege = model.Privilege;
                     }
+                    SqlParameter photo = new SqlParameter("@p_photo" + photos.Count, SqlDbType.Image);
+                    photo.Value = (object)model.Photo ?? DBNull.Value;
+                    photos.Add(photo);
 
-                    strSql.Append("'" + SqlText(model.BadgeNumber) + "','" + SqlText(model.SSN) + "','" + SqlText(model.Name) + "','" + SqlText(model.Gender) + "','" + SqlText(model.Title) + "','" + SqlText(model.Pager) + "','" + model.Photo + "','" + SqlText(model.Street) + "','" + SqlText(model.City) + "','" + SqlText(model.State) + "','" + SqlText(model.Zip) + "','" + SqlText(model.OPhone) + "','"
+                    strSql.Append("'" + SqlText(model.BadgeNumber) + "','" + SqlText(model.SSN) + "','" + SqlText(model.Name) + "','" + SqlText(model.Gender) + "','" + SqlText(model.Title) + "','" + SqlText(model.Pager) + "'," + photo.ParameterName + ",'" + SqlText(model.Street) + "','" + SqlText(model.City) + "','" + SqlText(model.State) + "','" + SqlText(model.Zip) + "','" + SqlText(model.OPhone) + "','"
                      + SqlText(model.FPhone) + "','" + model.DefaultDeptId + "','" + model.HoliDay + "','" + SqlText(model.MinZu) + "','" + SqlText(model.PassWord) + "','" + SqlText(model.CardNo) + "','"
                      + model.Status + "','" + SqlText(model.LastName) + "','" + model.AccGroup + "','" + SqlText(model.TimeZones) + "','" + SqlText(model.IdentityCard) + "','" + SqlText(model.Education) + "','"
                      + model.MorecardGroupId + "','" + SqlText(model.BirthPlace) + "','" + SqlText(model.Political) + "','" + SqlText(model.Contry) + "','" + model.HireType + "','" + SqlText(model.Email) + "','" + SqlText(model.HomeAddress) + "','"
@@ -251,10 +255,11 @@ namespace OBMEVAN.Data.SqlDbDAL
                     if (i>0 && i%2000 == 0)
                     {
                         string strsql = strSql.ToString();
-                        int effect = DbHelperSqlDbEx.ExecuteSql(strsql);
+                        int effect = DbHelperSqlDbEx.ExecuteSql(strsql, photos.ToArray());
                         if (effect>=0)
                         {
                             strSql = new StringBuilder();
+                            photos = new List<SqlParameter>();
                         }
                         else
                         {
@@ -264,7 +269,7 @@ namespace OBMEVAN.Data.SqlDbDAL
                 }
                 if (!string.IsNullOrEmpty(strSql.ToString()))
                 {
-                    DbHelperSqlDbEx.ExecuteSql(strSql.ToString());
+                    DbHelperSqlDbEx.ExecuteSql(strSql.ToString(), photos.ToArray());
                 }
 
                 DbHelperSqlDbEx.Close();

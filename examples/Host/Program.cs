@@ -1,5 +1,11 @@
 using System;
 using OBMEVAN.ConfigManager;
+using OBMEVAN.Data.IDAL;
+using OBMEVAN.Data.IDAL.PullSDK;
+using OBMEVAN.Data.OleDbDAL;
+using OBMEVAN.Data.SqlDbDAL;
+using OBMEVAN.Framework;
+using OBMEVAN.MachinesManager;
 
 namespace OBMEVAN.Host
 {
@@ -23,9 +29,24 @@ namespace OBMEVAN.Host
 
             HostApplication app = new HostApplication(connectionString);
             Report("data: " + dataType + ", " + connectionString);
-            foreach (var plugin in app.Plugins)
+            app.LoadPlugin(dataType == DataType.SqlServer ? (PluginBase)new SqlDalPlug() : new OleDalPlug());
+            app.LoadPlugin(new MachinesManagerPlug());
+            foreach (PluginBase plugin in app.Plugins)
                 Report("loaded " + plugin.GetType().FullName);
+
+            Report("doors: " + ((IAccDoor)app.GetService(typeof(IAccDoor))).GetList("").Tables[0].Rows.Count);
+            Report("devices: " + ((IMachines)app.GetService(typeof(IMachines))).MachineCount(""));
+            DeviceResult("device time", ((IDeviceParam)app.GetService(typeof(IDeviceParam))).SetDateTime(DateTime.Now));
+            DeviceResult("device users", ((IUser)app.GetService(typeof(IUser))).GetAllCount());
             return 0;
+        }
+
+        /// <summary>
+        /// 设备返回值小于0时报告错误码及其文字
+        /// </summary>
+        static void DeviceResult(string what, int ret)
+        {
+            Report(what + ": " + (ret < 0 ? ret + " " + PullSDkErrorInfos.GetInfo(ret) : ret.ToString()));
         }
 
         static void Report(string msg)

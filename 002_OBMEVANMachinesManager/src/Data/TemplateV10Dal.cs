@@ -157,15 +157,15 @@ namespace OBMEVAN.MachinesManager.Data
         }
 
         /// <summary>
-        /// FingerID is written without the integer cast used on upload, so it is written as its
-        /// default string form.
+        /// Deletes one finger's template, matched on FingerID (as its integer value, as on upload)
+        /// and Pin.
         /// </summary>
         public  int  Delete(ObjTemplateV10 model)
         {
             if (model!=null)
             {
                 StringBuilder strData = new StringBuilder();
-                strData.Append("FingerID=" + model.FingerID + "\t");
+                strData.Append("FingerID=" + (int)model.FingerID + "\t");
                 strData.Append("Pin=" + model.Pin);
                 try
                 {

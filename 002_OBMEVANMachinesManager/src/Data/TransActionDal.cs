@@ -165,10 +165,10 @@ namespace OBMEVAN.MachinesManager.Data
                 sb.Append("Cardno=" + model.Cardno + "\t");
                 sb.Append("DoorID=" + model.DoorID + "\t");
                 sb.Append("Pin=" + model.Pin + "\t");
-                sb.Append("EventType=" + model.EventType + "\t");
+                sb.Append("EventType=" + (int)model.EventType + "\t");
                 sb.Append("InOutState=" + model.InOutState + "\t");
                 sb.Append("Time_second=" + model.Time_second + "\t");
-                sb.Append("Verified=" + model.Verified);
+                sb.Append("Verified=" + (int)model.Verified);
                 try
                 {
                     int ret = m_devServer.DeleteDeviceData(tableName, sb.ToString(), "");
@@ -204,10 +204,10 @@ namespace OBMEVAN.MachinesManager.Data
                         sb.Append("Cardno=" + st.Cardno + "\t");
                         sb.Append("DoorID=" + st.DoorID + "\t");
                         sb.Append("Pin=" + st.Pin + "\t");
-                        sb.Append("EventType=" + st.EventType + "\t");
+                        sb.Append("EventType=" + (int)st.EventType + "\t");
                         sb.Append("InOutState=" + st.InOutState + "\t");
                         sb.Append("Time_second=" + st.Time_second + "\t");
-                        sb.Append("Verified=" + st.Verified + "\r\n");
+                        sb.Append("Verified=" + (int)st.Verified + "\r\n");
                     }
                 }
                 try

@@ -131,6 +131,36 @@ namespace BelviFen.DAL {
             return ((int[])(this.m_privateObject.Invoke("FindDirty", ((System.Type[])(a)), b)));
         }
         
+        /// <summary>
+        /// IInterceptor also declares GetEntity and Instantiate; they forward like the members
+        /// around them.
+        /// </summary>
+        [Shadowing("GetEntity@2")]
+        public object GetEntity(string entityName, object id) {
+            System.Type[] a = new System.Type[2];
+            object[] b = new object[2];
+            a[0] = typeof(string);
+            a[1] = typeof(object);
+            b[0] = entityName;
+            object[] c = b;
+            int d = 1;
+            object e;
+            if ((id != null)) {
+                BaseShadow f = (id as BaseShadow);
+                if ((id is BaseShadow)) {
+                    e = f.Target;
+                }
+                else {
+                    e = id;
+                }
+            }
+            else {
+                e = null;
+            }
+            c[d] = e;
+            return this.m_privateObject.Invoke("GetEntity", ((System.Type[])(a)), b);
+        }
+        
         [Shadowing("GetEntityName@1")]
         public string GetEntityName(object entity) {
             System.Type[] a = new System.Type[1];
@@ -153,6 +183,32 @@ namespace BelviFen.DAL {
             }
             c[d] = e;
             return ((string)(this.m_privateObject.Invoke("GetEntityName", ((System.Type[])(a)), b)));
+        }
+        
+        [Shadowing("Instantiate@2")]
+        public object Instantiate(string entityName, object id) {
+            System.Type[] a = new System.Type[2];
+            object[] b = new object[2];
+            a[0] = typeof(string);
+            a[1] = typeof(object);
+            b[0] = entityName;
+            object[] c = b;
+            int d = 1;
+            object e;
+            if ((id != null)) {
+                BaseShadow f = (id as BaseShadow);
+                if ((id is BaseShadow)) {
+                    e = f.Target;
+                }
+                else {
+                    e = id;
+                }
+            }
+            else {
+                e = null;
+            }
+            c[d] = e;
+            return this.m_privateObject.Invoke("Instantiate", ((System.Type[])(a)), b);
         }
         
         [Shadowing("IsTransient@1")]

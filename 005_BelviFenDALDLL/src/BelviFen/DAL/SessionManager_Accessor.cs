@@ -21,6 +21,13 @@ namespace BelviFen.DAL
             m_privateType = new PrivateType("BelviFen.DAL, Version=2.1.0.48, Culture=neutral, PublicKeyToken=null", "BelviFen.DAL.SessionManager");
         }
 
+        /// <summary>
+        /// Creates a SessionManager through its private constructor, as the tests do with new.
+        /// </summary>
+        public SessionManager_Accessor() : base(new PrivateObject(m_privateType.ReferencedType, new object[0]))
+        {
+        }
+
         public SessionManager_Accessor(PrivateObject privateObject) : base(privateObject)
         {
         }

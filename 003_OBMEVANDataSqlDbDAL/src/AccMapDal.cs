@@ -1,0 +1,319 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Data.SqlClient;
+using OBMEVAN.Data.IDAL;
+using OBMEVAN.Data.DBUtility;
+namespace OBMEVAN.Data.SqlDbDAL
+{
+	/// <summary>
+	/// 数据访问类:AccMap
+	/// </summary>
+	public class AccMapDal:IAccMap
+	{
+		public AccMapDal()
+		{}
+		#region	BasicMethod
+
+		/// <summary>
+		/// 得到最大ID
+		/// </summary>
+		public int GetMaxId()
+		{
+		return OBMEVAN.Data.DBUtility.DbHelperSQL.GetMaxID("id", "acc_map"); 
+		}
+
+		/// <summary>
+		/// 是否存在该记录
+		/// </summary>
+		public bool Exists(int id)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select count(1) from acc_map");
+			strSql.Append(" where id=@p_id");
+			SqlParameter[] parameters = {
+					new SqlParameter("@p_id", SqlDbType.Int,4)			};
+			parameters[0].Value = id;
+
+			return OBMEVAN.Data.DBUtility.DbHelperSQL.Exists(strSql.ToString(),parameters);
+		}
+
+		/// <summary>
+		/// 根据指定名称判断是否存在
+		/// </summary>
+		public bool Exists(string name)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select count(1) from acc_map");
+			strSql.Append(" where map_name=@p_map_name");
+			SqlParameter[] parameters = {
+					new SqlParameter("@p_map_name", SqlDbType.VarChar)			};
+			parameters[0].Value = name;
+
+			return OBMEVAN.Data.DBUtility.DbHelperSQL.Exists(strSql.ToString(),parameters);
+		}
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public int Add(OBMEVAN.Data.Model.AccMap model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into acc_map(");
+            strSql.Append("change_operator,change_time,create_operator,create_time,delete_operator,delete_time,map_name,map_path,area_id,width,height)");
+			strSql.Append(" values (");
+            strSql.Append("@p_change_operator,@p_change_time,@p_create_operator,@p_create_time,@p_delete_operator,@p_delete_time,@p_map_name,@p_map_path,@p_area_id,@p_width,@p_height)");
+			SqlParameter[] parameters = {
+					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_change_time", SqlDbType.DateTime),
+					new SqlParameter("@p_create_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_create_time", SqlDbType.DateTime),
+					new SqlParameter("@p_delete_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_delete_time", SqlDbType.DateTime),
+					new SqlParameter("@p_map_name", SqlDbType.VarChar,50),
+					new SqlParameter("@p_map_path", SqlDbType.VarChar),
+					new SqlParameter("@p_area_id", SqlDbType.Int,4),
+					new SqlParameter("@p_width", SqlDbType.Int,4),
+					new SqlParameter("@p_height", SqlDbType.Int,4)};
+			parameters[0].Value = model.change_operator;
+			parameters[1].Value = model.change_time;
+			parameters[2].Value = model.create_operator;
+			parameters[3].Value = model.create_time;
+			parameters[4].Value = model.delete_operator;
+			parameters[5].Value = model.delete_time;
+			parameters[6].Value = model.map_name;
+			parameters[7].Value = model.map_path;
+			parameters[8].Value = model.area_id;
+			parameters[9].Value = model.width;
+			parameters[10].Value = model.height;
+
+			return OBMEVAN.Data.DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public bool Update(OBMEVAN.Data.Model.AccMap model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("update acc_map set ");
+			strSql.Append("change_operator=@p_change_operator,");
+			strSql.Append("change_time=@p_change_time,");
+			strSql.Append("create_operator=@p_create_operator,");
+			strSql.Append("create_time=@p_create_time,");
+			strSql.Append("delete_operator=@p_delete_operator,");
+			strSql.Append("delete_time=@p_delete_time,");
+			strSql.Append("map_name=@p_map_name,");
+			strSql.Append("map_path=@p_map_path,");
+			strSql.Append("area_id=@p_area_id,");
+			strSql.Append("width=@p_width,");
+			strSql.Append("height=@p_height");
+			strSql.Append(" where id=@p_id");
+     			SqlParameter[] parameters = {
+					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_change_time", SqlDbType.DateTime),
+					new SqlParameter("@p_create_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_create_time", SqlDbType.DateTime),
+					new SqlParameter("@p_delete_operator", SqlDbType.VarChar,50),
+					new SqlParameter("@p_delete_time", SqlDbType.DateTime),
+					new SqlParameter("@p_map_name", SqlDbType.VarChar,50),
+					new SqlParameter("@p_map_path", SqlDbType.VarChar),
+					new SqlParameter("@p_area_id", SqlDbType.Int,4),
+					new SqlParameter("@p_width", SqlDbType.Int,4),
+					new SqlParameter("@p_height", SqlDbType.Int,4),
+					new SqlParameter("@p_id", SqlDbType.Int,4),
+					new SqlParameter("@p_status", SqlDbType.Int,4)};
+			parameters[0].Value = model.change_operator;
+			parameters[1].Value = model.change_time;
+			parameters[2].Value = model.create_operator;
+			parameters[3].Value = model.create_time;
+			parameters[4].Value = model.delete_operator;
+			parameters[5].Value = model.delete_time;
+			parameters[6].Value = model.map_name;
+			parameters[7].Value = model.map_path;
+			parameters[8].Value = model.area_id;
+			parameters[9].Value = model.width;
+			parameters[10].Value = model.height;
+			parameters[11].Value = model.id;
+			parameters[12].Value = model.status;
+
+			int rows=OBMEVAN.Data.DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(int id)
+		{
+			
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from acc_map ");
+			strSql.Append(" where id=@p_id");
+			SqlParameter[] parameters = {
+					new SqlParameter("@p_id", SqlDbType.Int,4)			};
+			parameters[0].Value = id;
+
+			int rows=OBMEVAN.Data.DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		/// <summary>
+		/// 批量删除数据
+		/// </summary>
+		public bool DeleteList(string idlist )
+		{
+			StringBuilder ids=new StringBuilder();
+			foreach (string item in (idlist ?? "").Split(','))
+			{
+				int value;
+				if (int.TryParse(item.Trim().Trim('\''), out value))
+				{
+					if (ids.Length > 0)
+					{
+						ids.Append(",");
+					}
+					ids.Append(value);
+				}
+			}
+			if (ids.Length == 0)
+			{
+				return false;
+			}
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("delete from acc_map ");
+			strSql.Append(" where id in ("+ids.ToString() + ")  ");
+			int rows=OBMEVAN.Data.DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString());
+			if (rows > 0)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+
+
+		/// <summary>
+		/// DataRow转换成实体
+		/// </summary>
+		public OBMEVAN.Data.Model.AccMap DataConvert(DataRow dr)
+		{
+			OBMEVAN.Data.Model.AccMap model=new OBMEVAN.Data.Model.AccMap();
+			if (dr["id"] != null && dr["id"].ToString() != "")
+			{
+				model.id=int.Parse(dr["id"].ToString());
+			}
+			if (dr["change_operator"] != null && dr["change_operator"].ToString() != "")
+			{
+             model.change_operator=dr["change_operator"].ToString();
+			}
+			if (dr["change_time"] != null && dr["change_time"].ToString() != "")
+			{
+				model.change_time=DateTime.Parse(dr["change_time"].ToString());
+			}
+			if (dr["create_operator"] != null && dr["create_operator"].ToString() != "")
+			{
+             model.create_operator=dr["create_operator"].ToString();
+			}
+			if (dr["create_time"] != null && dr["create_time"].ToString() != "")
+			{
+				model.create_time=DateTime.Parse(dr["create_time"].ToString());
+			}
+			if (dr["delete_operator"] != null && dr["delete_operator"].ToString() != "")
+			{
+             model.delete_operator=dr["delete_operator"].ToString();
+			}
+			if (dr["delete_time"] != null && dr["delete_time"].ToString() != "")
+			{
+				model.delete_time=DateTime.Parse(dr["delete_time"].ToString());
+			}
+			if (dr["status"] != null && dr["status"].ToString() != "")
+			{
+				model.status=int.Parse(dr["status"].ToString());
+			}
+			if (dr["map_name"] != null && dr["map_name"].ToString() != "")
+			{
+             model.map_name=dr["map_name"].ToString();
+			}
+			if (dr["map_path"] != null && dr["map_path"].ToString() != "")
+			{
+             model.map_path=dr["map_path"].ToString();
+			}
+			if (dr["area_id"] != null && dr["area_id"].ToString() != "")
+			{
+				model.area_id=int.Parse(dr["area_id"].ToString());
+			}
+			if (dr["width"] != null && dr["width"].ToString() != "")
+			{
+				model.width=int.Parse(dr["width"].ToString());
+			}
+			if (dr["height"] != null && dr["height"].ToString() != "")
+			{
+				model.height=int.Parse(dr["height"].ToString());
+			}
+			return model;
+		}
+
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public OBMEVAN.Data.Model.AccMap GetModel(int id)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select  ");
+			strSql.Append(" id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_name,map_path,area_id,width,height ");
+			strSql.Append(" from acc_map ");
+			strSql.Append(" where id="+id);
+			DataSet ds=OBMEVAN.Data.DBUtility.DbHelperSQL.Query(strSql.ToString());
+			if(ds!=null && ds.Tables.Count>0 && ds.Tables[0].Rows.Count>0)
+			{
+				return DataConvert(ds.Tables[0].Rows[0]);
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_name,map_path,area_id,width,height ");
+			strSql.Append(" FROM acc_map ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			return OBMEVAN.Data.DBUtility.DbHelperSQL.Query(strSql.ToString());
+		}
+		#endregion BasicMethod
+		#region ExtensionMethod		
+		/// <summary>
+		/// 清空表
+		/// </summary>
+		public void InitTable()
+		{
+			StringBuilder strSql=new StringBuilder();
+            strSql.Append("truncate table acc_map");
+			OBMEVAN.Data.DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString());
+		}
+		#endregion ExtensionMethod
+	}
+}

@@ -1,0 +1,11 @@
+using System.Data;
+using OBMEVAN.Data.Model;
+namespace OBMEVAN.Data.IDAL
+{
+	/// <summary>
+	/// 接口层DeptAdmin
+	/// </summary>
+	public interface IDeptAdmin
+	{
+	}
+}

@@ -1,0 +1,48 @@
+using System.Data;
+using System.Collections.Generic;
+using OBMEVAN.Data.Model;
+namespace OBMEVAN.Data.IDAL
+{
+	/// <summary>
+	/// 接口层FingerVein
+	/// </summary>
+	public interface IFingerVein
+	{
+		/// <summary>
+		/// 得到最大ID
+		/// </summary>
+		int GetMaxId();
+		/// <summary>
+		/// 是否存在该记录
+		/// </summary>
+		bool Exists(int FVID);
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		int Add(OBMEVAN.Data.Model.FingerVein model);
+		/// <summary>
+		/// 增加一批数据
+		/// </summary>
+		void Add(List<OBMEVAN.Data.Model.FingerVein> list);
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		bool Update(OBMEVAN.Data.Model.FingerVein model);
+		/// <summary>
+		/// 更新一批数据
+		/// </summary>
+		void Update(List<OBMEVAN.Data.Model.FingerVein> list);
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		bool Delete(int FVID);
+		/// <summary>
+		/// 批量删除数据
+		/// </summary>
+		bool DeleteList(string FVIDlist);
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		DataSet GetList(string strWhere);
+	}
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using OBMEVAN.Data.Model.PullSDK;
+
+namespace OBMEVAN.Data.IDAL.PullSDK
+{
+    /// <summary>
+    /// 设备表Holiday（节假日）：返回值小于0为设备错误码
+    /// </summary>
+    public interface IHoliday
+    {
+        int Add(ObjHoliday model);
+        int Add(List<ObjHoliday> list);
+        List<ObjHoliday> GetList(ref int ret);
+        List<ObjHoliday> GetList(string filter, string options, ref int ret);
+        int GetAllCount();
+        int GetAllCount(string filter, string options);
+        int Delete(ObjHoliday model);
+        int Delete(List<ObjHoliday> list);
+        /// <summary>
+        /// 清空整个表
+        /// </summary>
+        int Delete();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using OBMEVAN.Data.Model.PullSDK;
+
+namespace OBMEVAN.Data.IDAL.PullSDK
+{
+    /// <summary>
+    /// 设备表InOutFun（联动）：返回值小于0为设备错误码
+    /// </summary>
+    public interface IInOutFun
+    {
+        int Add(ObjInOutFun model);
+        int Add(List<ObjInOutFun> list);
+        List<ObjInOutFun> GetList(ref int ret);
+        List<ObjInOutFun> GetList(string filter, string options, ref int ret);
+        int GetAllCount();
+        int GetAllCount(string filter, string options);
+        int Delete(ObjInOutFun model);
+        int Delete(List<ObjInOutFun> list);
+        /// <summary>
+        /// 清空整个表
+        /// </summary>
+        int Delete();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using OBMEVAN.Data.Model.PullSDK;
+
+namespace OBMEVAN.Data.IDAL.PullSDK
+{
+    /// <summary>
+    /// 设备表User（人员）：返回值小于0为设备错误码
+    /// </summary>
+    public interface IUser
+    {
+        int Add(ObjUser model);
+        int Add(List<ObjUser> list);
+        List<ObjUser> GetList(ref int ret);
+        List<ObjUser> GetList(string filter, string options, ref int ret);
+        int GetAllCount();
+        int GetAllCount(string filter, string options);
+        int Delete(ObjUser model);
+        int Delete(List<ObjUser> list);
+        /// <summary>
+        /// 清空整个表
+        /// </summary>
+        int Delete();
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace OBMEVAN.Data.Model
+{
+    /// <summary>
+    /// 实体类acc_levelset_door_group
+    /// </summary>
+    [Serializable]
+    public class AccLevelsetDoorGroup
+    {
+        public int id { get; set; }
+        public int acclevelset_id { get; set; }
+        public int accdoor_id { get; set; }
+        public int accdoor_no_exp { get; set; }
+        public int accdoor_device_id { get; set; }
+        public int level_timeseg_id { get; set; }
+    }
+}
