@@ -243,7 +243,7 @@ namespace OBMEVAN.Data.SqlDbDAL
                     {
                         privilege = model.Privilege;
                     }
-                    SqlParameter photo = new SqlParameter("@p_photo" + photos.Count, SqlDbType.Image);
+                    SqlParameter photo = new SqlParameter("@p_photo" + photos.Count, SqlDbType.Binary);
                     photo.Value = (object)model.Photo ?? DBNull.Value;
                     photos.Add(photo);
 
