@@ -1,4 +1,4 @@
-// Stand-in for the access-control panel and its pull SDK (plcommpro), which can't be had here.
+// Stand-in for the access-control panel and its pull SDK, which can't be had here.
 // It keeps each device table and the parameters of the current panel in memory and answers in the
 // formats the device accessors of OBMEVAN.MachinesManager write and read.
 using System;
