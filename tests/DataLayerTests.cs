@@ -57,12 +57,6 @@ namespace OBMEVAN.Tests
         protected T S<T>() { return (T)App.GetService(typeof(T)); }
         protected dynamic D<T>() { return App.GetService(typeof(T)); }
 
-        /// <summary>AlarmLogDal and SystemLogDal are in the plug-in's assembly but not registered.</summary>
-        protected T Unregistered<T>()
-        {
-            return (T)Activator.CreateInstance(Plugin.PlugAssembly.GetTypes().Single(t => t.IsClass && typeof(T).IsAssignableFrom(t)));
-        }
-
         protected static DataRowCollection Rows(DataSet ds) { return ds.Tables[0].Rows; }
         protected static int Id(DataSet ds, string column = "id") { return Convert.ToInt32(Rows(ds)[0][column]); }
         /// <summary>The column's values in row order, sorted when asked, joined with commas.</summary>
@@ -91,9 +85,7 @@ namespace OBMEVAN.Tests
         [TestMethod]
         public void LoadRegistersEveryServiceAndAConnectionChangeReachesBothHelpers()
         {
-            Type[] keys = typeof(IAccDoor).Assembly.GetTypes().Where(t => t.IsInterface && t.Namespace == "OBMEVAN.Data.IDAL"
-                && t != typeof(IAlarmLog) && t != typeof(ISystemLog)).ToArray();
-            Assert.AreEqual(38, keys.Length);
+            Type[] keys = typeof(IAccDoor).Assembly.GetTypes().Where(t => t.IsInterface && t.Namespace == "OBMEVAN.Data.IDAL").ToArray();
             foreach (Type key in keys)
             {
                 Assert.IsInstanceOfType(App.GetService(key), key, key.Name);
@@ -104,6 +96,18 @@ namespace OBMEVAN.Tests
             App.ConnectionString = ConnectionStringFor(NewFile());
             CollectionAssert.AreEqual(new[] { App.ConnectionString, App.ConnectionString }, HelperStrings());
             Assert.AreEqual(0, Rows(S<IAccDoor>().GetList("")).Count);
+        }
+
+        [TestMethod]
+        public void AConnectionChangeReachesTheOpenSharedConnection()
+        {
+            S<IAccDoor>().Add(Door(1, 1, "old"));
+            Assert.AreEqual(1, S<IAccDoor>().GetListCount("select * from acc_door"));
+
+            App.ConnectionString = ConnectionStringFor(NewFile());
+            S<IAccDoor>().Add(Door(2, 1, "new1"));
+            S<IAccDoor>().Add(Door(2, 2, "new2"));
+            Assert.AreEqual(2, S<IAccDoor>().GetListCount("select * from acc_door"));
         }
 
         [TestMethod]
@@ -396,12 +400,14 @@ namespace OBMEVAN.Tests
         [TestMethod]
         public void LogsAlarmSystemAndActionLogs()
         {
-            IAlarmLog alarms = Unregistered<IAlarmLog>();
+            IAlarmLog alarms = S<IAlarmLog>();
             Assert.AreEqual(1, alarms.Add(new AlarmLog { Operator = "op", EnrollNumber = "9", AlarmType = 3, LogTime = new DateTime(2024, 2, 2) }));
             Assert.AreEqual(3, Id(alarms.GetList("EnrollNumber='9'"), "AlarmType"));
-            ISystemLog system = Unregistered<ISystemLog>();
-            Assert.AreEqual(1, system.Add(new SystemLog { Operator = "op", LogDescr = "started", LogTime = DateTime.Now }));
-            Assert.AreEqual("started", Rows(system.GetList(""))[0]["LogDescr"]);
+            ISystemLog system = S<ISystemLog>();
+            Assert.AreEqual(1, system.Add(new SystemLog { Operator = "op", LogDescr = "started", LogTag = 1, LogTime = DateTime.Now }));
+            SystemLog log = D<ISystemLog>().GetModel(Id(system.GetList(""), "ID"));
+            Assert.AreEqual("started", log.LogDescr);
+            Assert.AreEqual((short)1, log.LogTag);
             IActionLog actions = S<IActionLog>();
             Assert.AreEqual(1, actions.Add(new ActionLog { user_id = 1, object_repr = "door 1", action_flag = 2, change_message = "renamed", action_time = DateTime.Now }));
             ActionLog a = D<IActionLog>().GetModel(Id(actions.GetList("")));

@@ -142,6 +142,12 @@ namespace OBMEVAN.Data.OleDbDAL
 
                     FingerVeinDal FingerVeinDal = new FingerVeinDal();
                     Application.AddService(typeof(IFingerVein), FingerVeinDal);
+
+                    AlarmLogDal AlarmLogDal = new AlarmLogDal();
+                    Application.AddService(typeof(IAlarmLog), AlarmLogDal);
+
+                    SystemLogDal SystemLogDal = new SystemLogDal();
+                    Application.AddService(typeof(ISystemLog), SystemLogDal);
                 }
             }
         }

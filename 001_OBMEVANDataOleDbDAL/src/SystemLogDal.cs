@@ -186,6 +186,7 @@ namespace OBMEVAN.Data.OleDbDAL
 			}
 			if (dr["LogTag"]!=null && dr["LogTag"].ToString()!="")
 			{
+				model.LogTag=short.Parse(dr["LogTag"].ToString());
 			}
 			if (dr["LogDescr"]!=null && dr["LogDescr"].ToString()!="")
 			{

@@ -111,6 +111,10 @@ namespace OBMEVAN.Data.SqlDbDAL
                     Application.AddService(typeof(IAttParam), attParamDal);
                     FingerVeinDal fingerVeinDal = new FingerVeinDal();
                     Application.AddService(typeof(IFingerVein), fingerVeinDal);
+                    AlarmLogDal alarmLogDal = new AlarmLogDal();
+                    Application.AddService(typeof(IAlarmLog), alarmLogDal);
+                    SystemLogDal systemLogDal = new SystemLogDal();
+                    Application.AddService(typeof(ISystemLog), systemLogDal);
                 }
             }
         }

@@ -189,6 +189,10 @@ namespace OBMEVAN.Data.SqlDbDAL
             {
                 model.MachineAlias = dr["MachineAlias"].ToString();
             }
+            if (dr["LogTag"] != null && dr["LogTag"].ToString() != "")
+            {
+                model.LogTag = short.Parse(dr["LogTag"].ToString());
+            }
             if (dr["LogDescr"] != null && dr["LogDescr"].ToString() != "")
             {
                 model.LogDescr = dr["LogDescr"].ToString();

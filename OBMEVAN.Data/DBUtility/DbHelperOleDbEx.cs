@@ -16,13 +16,21 @@ namespace OBMEVAN.Data.DBUtility
         private static OleDbConnection connection;
         private static OleDbTransaction transaction;
 
+        // 共用连接所用的连接字符串
+        private static string openedConnectionString;
+
         /// <summary>
-        /// 打开共用连接(已打开则不变)
+        /// 打开共用连接(已打开且连接字符串未变则不变)
         /// </summary>
         public static void Open()
         {
+            if (connection != null && openedConnectionString != ConnectionString)
+                Close();
             if (connection == null)
+            {
+                openedConnectionString = ConnectionString;
                 connection = new OleDbConnection(ConnectionString);
+            }
             if (connection.State != ConnectionState.Open)
                 connection.Open();
         }
