@@ -109,17 +109,23 @@ namespace OBMEVAN.Tests
             IUser users = Panel.Get<IUser>(Panel.Load());
             ObjUser u = Panel.User("1");
             u.CardNo = "305419896";
+            // 0x01020304: the swapped value 0x0403020100000000 has a leading zero.
+            ObjUser v = Panel.User("2");
+            v.CardNo = "16909060";
             OBMEVAN.Data.Model.AccCommon.IsECardTong = 1;
             try
             {
                 users.Add(u);
+                users.Add(v);
             }
             finally
             {
                 OBMEVAN.Data.Model.AccCommon.IsECardTong = 0;
             }
             int ret = 0;
-            Assert.AreEqual("2018915346", users.GetList(ref ret)[0].CardNo);
+            List<ObjUser> list = users.GetList(ref ret);
+            Assert.AreEqual("2018915346", list.Find(x => x.Pin == "1").CardNo);
+            Assert.AreEqual("67305985", list.Find(x => x.Pin == "2").CardNo);
         }
 
         [TestMethod]
@@ -148,6 +154,21 @@ namespace OBMEVAN.Tests
             Assert.AreEqual(2, a.AuthorizeTimezoneId);
             Assert.AreEqual(0, auth.Delete(a));
             Assert.AreEqual(1, auth.GetAllCount());
+        }
+
+        [TestMethod]
+        public void AUserKeepsARowPerDoorAndTimeZoneAndARepeatedRowIsReplaced()
+        {
+            HostApplication app = Panel.Load();
+            IUserAuthorize auth = Panel.Get<IUserAuthorize>(app);
+            auth.Add(new ObjUserAuthorize { Pin = "1", AuthorizeDoorId = 1, AuthorizeTimezoneId = 1 });
+            auth.Add(new ObjUserAuthorize { Pin = "1", AuthorizeDoorId = 2, AuthorizeTimezoneId = 1 });
+            auth.Add(new ObjUserAuthorize { Pin = "1", AuthorizeDoorId = 2, AuthorizeTimezoneId = 1 });
+            Assert.AreEqual(2, auth.GetAllCount());
+            IFirstCard fc = Panel.Get<IFirstCard>(app);
+            fc.Add(new List<ObjFirstCard> { new ObjFirstCard { Pin = "1", DoorID = 1, TimezoneID = 1 }, new ObjFirstCard { Pin = "1", DoorID = 1, TimezoneID = 2 } });
+            fc.Add(new ObjFirstCard { Pin = "1", DoorID = 1, TimezoneID = 2 });
+            Assert.AreEqual(2, fc.GetAllCount());
         }
 
         [TestMethod]

@@ -24,8 +24,8 @@ namespace OBMEVAN.Data.IDAL.PullSDK
         static readonly Dictionary<string, string[]> keys = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
         {
             { "user", new[] { "Pin" } },
-            { "userauthorize", new[] { "Pin" } },
-            { "firstcard", new[] { "Pin" } },
+            { "userauthorize", new[] { "Pin", "AuthorizeTimezoneId", "AuthorizeDoorId" } },
+            { "firstcard", new[] { "Pin", "DoorID", "TimezoneID" } },
             { "holiday", new[] { "Holiday" } },
             { "timezone", new[] { "TimezoneId" } },
             { "inoutfun", new[] { "Index" } },

@@ -74,7 +74,7 @@ namespace OBMEVAN.MachinesManager.Data
         /// <summary>
         /// Reverses the byte order of a card number held as a decimal string. Example on a
         /// little-endian host: "305419896" is 0x12345678, and the 64-bit swap gives
-        /// 0x7856341200000000. The first 8 hex digits, 78563412, are kept, so the result is
+        /// 0x7856341200000000. Of its 16 hex digits, leading zeros included, the first 8, 78563412, are kept, so the result is
         /// "2018915346". A string that is not a decimal number throws from long.Parse.
         /// </summary>
         static string SwapHex(string  HexData)
@@ -82,7 +82,7 @@ namespace OBMEVAN.MachinesManager.Data
             long iiii = long.Parse(HexData);
             string ss;
             ss = (Convert.ToString(iiii, 16)).ToUpper().PadLeft(8, '0');
-            ss = System.Net.IPAddress.NetworkToHostOrder(Convert.ToInt64(ss, 16)).ToString("X").PadLeft(8, '0').Substring(0, 8);
+            ss = System.Net.IPAddress.NetworkToHostOrder(Convert.ToInt64(ss, 16)).ToString("X16").Substring(0, 8);
     
             var value = Convert.ToInt64(ss, 16);
             return value.ToString();
