@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BelviFen.DomainModel.Entities;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -57,6 +58,19 @@ namespace OBMEVAN.Tests
             CollectionAssert.Contains(found, inside.id);
             CollectionAssert.DoesNotContain(found, early.id);
             CollectionAssert.DoesNotContain(found, late.id);
+        }
+
+        [TestMethod]
+        public void GetEmployeesDailyDetailGivesTheLinkedEmployeeToRead()
+        {
+            int pin = new Random().Next(100000, 1000000);
+            Employee employee = new Employee { emp_pin = pin, emp_cardNumber = "D" + pin, emp_Name = new EmployeeName { emp_firstname = "Detail" + pin } };
+            Assert.IsTrue(new DAL.Employee.Employee().Create(employee, false));
+            DateTime day = new DateTime(2001, 1, 1);
+            Assert.IsTrue(new DAL.DalManager<DayDetails>().Create(new DayDetails { employee = employee, att_date = day }));
+
+            DayDetails detail = new DAL.Attendance.DailyDetail().GetEmployeesDailyDetail(new List<Employee> { employee }, day, day).Single();
+            Assert.AreEqual("Detail" + pin, detail.employee.emp_Name.emp_firstname);
         }
 
         static Punches Punch(Employee employee, DateTime time)
