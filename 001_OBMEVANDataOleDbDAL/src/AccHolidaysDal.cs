@@ -133,7 +133,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			strSql.Append("start_date=@p_start_date,");
 			strSql.Append("end_date=@p_end_date,");
 			strSql.Append("loop_by_year=@p_loop_by_year,");
-			strSql.Append("[memo]=@p_memo");
+			strSql.Append("[memo]=@p_memo,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where [id]=@p_id ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@p_change_operator", OleDbType.VarChar,50),
@@ -148,8 +149,8 @@ namespace OBMEVAN.Data.OleDbDAL
 					new OleDbParameter("@p_end_date", OleDbType.Date),
 					new OleDbParameter("@p_loop_by_year", OleDbType.Integer,4),
 					new OleDbParameter("@p_memo", OleDbType.VarChar,50),
-					new OleDbParameter("@p_id", OleDbType.Integer),
-					new OleDbParameter("@p_status", OleDbType.Integer,4)};
+					new OleDbParameter("@p_status", OleDbType.Integer,4),
+					new OleDbParameter("@p_id", OleDbType.Integer)};
 			parameters[0].Value = model.change_operator;
 			parameters[1].Value = model.change_time;
 			parameters[2].Value = model.create_operator;
@@ -162,8 +163,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			parameters[9].Value = model.end_date;
 			parameters[10].Value = model.loop_by_year;
 			parameters[11].Value = model.memo;
-			parameters[12].Value = model.id;
-			parameters[13].Value = model.status;
+			parameters[12].Value = model.status;
+			parameters[13].Value = model.id;
 
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
