@@ -166,7 +166,21 @@ namespace OBMEVAN.Data.OleDbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from auth_user ");
-			strSql.Append(" where id in ("+idlist + ")  ");
+			StringBuilder ids = new StringBuilder();
+			foreach (string part in idlist.Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(part.Trim(), out idValue))
+				{
+					return false;
+				}
+				if (ids.Length > 0)
+				{
+					ids.Append(",");
+				}
+				ids.Append(idValue);
+			}
+			strSql.Append(" where id in ("+ids.ToString() + ")  ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{
