@@ -89,6 +89,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			if ((list != null) && (list.Count > 0))
 			{
 				DbHelperOleDbEx.Open();
+				try
+				{
 				for (int i = 0; i < list.Count; i++)
 				{
 					OBMEVAN.Data.Model.FingerVein model = list[i];
@@ -118,9 +120,12 @@ namespace OBMEVAN.Data.OleDbDAL
 						break;
 					}
 				}
-				// Reached after a normal finish or a break; an exception thrown inside the loop
-				// leaves this line unrun.
+				}
+				finally
+				{
+				// Reached after a normal finish, a break or an exception thrown inside the loop.
 				DbHelperOleDbEx.Close();
+				}
 			}
 
 		}
@@ -185,6 +190,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			strSql.Append("UserCode=@UserCode");
 			strSql.Append(" where FVID=@FVID");
 			DbHelperOleDbEx.Open();
+			try
+			{
 			// One parameter array is built once and refilled for each row, so every value must be
 			// set again inside the loop.
 			OleDbParameter[] parameters = {
@@ -208,7 +215,11 @@ namespace OBMEVAN.Data.OleDbDAL
 
 				DbHelperOleDbEx.ExecuteSql(strSql.ToString(), parameters);
 			}
+			}
+			finally
+			{
 			DbHelperOleDbEx.Close();
+			}
 		}
 
 		/// <summary>
