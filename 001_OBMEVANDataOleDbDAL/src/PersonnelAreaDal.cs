@@ -84,7 +84,7 @@ namespace OBMEVAN.Data.OleDbDAL
 					new OleDbParameter("@p_delete_operator", OleDbType.VarChar,50),
 					new OleDbParameter("@p_delete_time", OleDbType.Date),
 					new OleDbParameter("@p_status", OleDbType.Integer,4),
-					new OleDbParameter("@p_areaid", OleDbType.Integer,4),
+					new OleDbParameter("@p_areaid", OleDbType.VarChar,50),
 					new OleDbParameter("@p_areaname", OleDbType.VarChar,50),
 					new OleDbParameter("@p_parent_id", OleDbType.Integer,4),
 					new OleDbParameter("@p_remark", OleDbType.VarChar,50)};
@@ -129,7 +129,7 @@ namespace OBMEVAN.Data.OleDbDAL
 					new OleDbParameter("@p_delete_operator", OleDbType.VarChar,50),
 					new OleDbParameter("@p_delete_time", OleDbType.Date),
 					new OleDbParameter("@p_status", OleDbType.Integer,4),
-					new OleDbParameter("@p_areaid", OleDbType.Integer,4),
+					new OleDbParameter("@p_areaid", OleDbType.VarChar,50),
 					new OleDbParameter("@p_areaname", OleDbType.VarChar,50),
 					new OleDbParameter("@p_parent_id", OleDbType.Integer,4),
 					new OleDbParameter("@p_remark", OleDbType.VarChar,50),
