@@ -65,6 +65,7 @@ namespace OBMEVAN.Data.OleDbDAL
 				// The connection is opened once for the whole batch and reused by every insert in
 				// the loop, then closed after the last row.
 				DbHelperOleDbEx.Open();
+				DataException failure = null;
 				for (int i = 0; i < list.Count; i++)
 				{
 					Template model = list[i];
@@ -143,15 +144,27 @@ namespace OBMEVAN.Data.OleDbDAL
 					parameters[26].Value = model.UTime;
 					try
 					{
-						DbHelperOleDbEx.ExecuteSql(strSql.ToString(),parameters);
+						// The helper reports a failed insert as -1 rather than by throwing.
+						if (DbHelperOleDbEx.ExecuteSql(strSql.ToString(),parameters) < 0)
+						{
+							throw new DataException("The insert returned -1.");
+						}
 					}
-					catch (System.Exception)
+					catch (System.Exception ex)
 					{
+						if (failure == null)
+						{
+							failure = new DataException("Insert failed at list index " + i + "; the other rows were still attempted.", ex);
+						}
 					}
 				}
 				// Reached after every row has been attempted, so the shared connection is closed
-				// once for the batch.
+				// once for the batch; the first failure is then thrown.
 				DbHelperOleDbEx.Close();
+				if (failure != null)
+				{
+					throw failure;
+				}
             }
         }
 
@@ -569,6 +582,10 @@ namespace OBMEVAN.Data.OleDbDAL
             {
 				model.BITMAPPICTURE4 = (byte[])dr["BITMAPPICTURE4"];
             }
+            if (dr["USETYPE"] != null && dr["USETYPE"].ToString() != "")
+            {
+                model.USETYPE = Int16.Parse(dr["USETYPE"].ToString());
+            }
             if (dr["EMACHINENUM"] != null && dr["EMACHINENUM"].ToString() != "")
             {
                 model.EMACHINENUM = dr["EMACHINENUM"].ToString();
@@ -582,6 +599,10 @@ namespace OBMEVAN.Data.OleDbDAL
                 // The unboxing cast requires the value to be boxed as a short exactly. An Int32 or
                 // other integer type here throws InvalidCastException.
                 model.Flag = (short)dr["Flag"];
+            }
+            if (dr["DivisionFP"] != null && dr["DivisionFP"].ToString() != "")
+            {
+                model.DivisionFP = Int16.Parse(dr["DivisionFP"].ToString());
             }
             if (dr["TEMPLATE4"] != null && dr["TEMPLATE4"].ToString() != "")
             {
