@@ -179,8 +179,8 @@ namespace OBMEVAN.MachinesManager.Data
             return m_errorNo;
         }
         /// <summary>
-        /// Deletes all templates of each distinct, non-empty PIN2 in one call with no batching; an
-        /// empty condition is sent if none qualify.
+        /// Deletes all templates of each distinct, non-empty PIN2 in one call with no batching;
+        /// nothing is sent and 0 is returned if none qualify.
         /// </summary>
         public  int Delete(List<ObjFVTemplate> list)
         {
@@ -201,6 +201,10 @@ namespace OBMEVAN.MachinesManager.Data
                             listTemp.Add(model.Pin2);
                         }
                     }
+                }
+                if (strData.Length == 0)
+                {
+                    return 0;
                 }
                 try
                 {
