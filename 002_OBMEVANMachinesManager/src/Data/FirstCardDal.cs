@@ -198,12 +198,16 @@ namespace OBMEVAN.MachinesManager.Data
                 {
                     obj = list[i];
                     // Empty Pins and repeats are skipped, so each Pin is sent once, in first-seen
-                    // order. If none remain, the condition sent is empty, as in Delete().
+                    // order. If none remain, nothing is sent and 0 is returned.
                     if (!string.IsNullOrEmpty(obj.Pin) && !pinlst.Contains(obj.Pin))
                     {
                         sb.Append("Pin=" + obj.Pin + "\r\n");
                         pinlst.Add(obj.Pin);
                     }
+                }
+                if (pinlst.Count == 0)
+                {
+                    return 0;
                 }
                 try
                 {
