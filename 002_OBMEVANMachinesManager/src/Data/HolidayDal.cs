@@ -186,6 +186,10 @@ namespace OBMEVAN.MachinesManager.Data
                         sb.Append("Holiday=" + st.Holiday + "\r\n");
                     }
                 }
+                if (sb.Length == 0)
+                {
+                    return 0;
+                }
                 try
                 {
                     int ret = m_devServer.DeleteDeviceData(tableName, sb.ToString(), "");
