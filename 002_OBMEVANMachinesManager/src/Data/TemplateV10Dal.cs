@@ -183,8 +183,8 @@ namespace OBMEVAN.MachinesManager.Data
         }
 
         /// <summary>
-        /// Deletes all templates for each distinct non-empty Pin in one call; with none, an empty
-        /// condition is sent.
+        /// Deletes all templates for each distinct non-empty Pin in one call; with none, nothing is
+        /// sent and 0 is returned.
         /// </summary>
         public  int  Delete(List<ObjTemplateV10> list)
         {
@@ -205,6 +205,10 @@ namespace OBMEVAN.MachinesManager.Data
                             listTemp.Add(model.Pin);
                         }
                     }
+                }
+                if (strData.Length == 0)
+                {
+                    return 0;
                 }
                 try
                 {
