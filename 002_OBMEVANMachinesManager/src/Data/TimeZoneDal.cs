@@ -224,8 +224,8 @@ namespace OBMEVAN.MachinesManager.Data
             return m_errorNo;
         }
         /// <summary>
-        /// Entries with an empty TimezoneId are skipped; if all are skipped the delete is still
-        /// sent with an empty condition string.
+        /// Entries with an empty TimezoneId are skipped; if all are skipped nothing is sent and
+        /// 0 is returned.
         /// </summary>
         public  int Delete(List<ObjTimeZone> list)
         {
@@ -242,6 +242,10 @@ namespace OBMEVAN.MachinesManager.Data
                     {
                         strData.Append("TimezoneId=" + model.TimezoneId + "\r\n");
                     }
+                }
+                if (strData.Length == 0)
+                {
+                    return 0;
                 }
                 try
                 {
