@@ -218,9 +218,9 @@ namespace OBMEVAN.MachinesManager.Data
                 }
                 try
                 {   
-                    // Returns 0 when everything was already flushed; if no Pin was collected, an
-                    // empty condition is still sent.
-                    if (listTemp.Count > 0 && string.IsNullOrEmpty(strData.ToString()))
+                    // Returns 0 when everything was already flushed or no Pin was collected; an
+                    // empty condition is never sent.
+                    if (string.IsNullOrEmpty(strData.ToString()))
                     {
                         return 0;
                     }
