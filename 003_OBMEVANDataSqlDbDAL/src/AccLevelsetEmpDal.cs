@@ -64,11 +64,11 @@ namespace OBMEVAN.Data.SqlDbDAL
 
                     }
                 }
-                DbHelperSqlDbEx.Close();
                 if (!string.IsNullOrEmpty(strSql.ToString()))
                 {
-                    DbHelperSQL.ExecuteSql(strSql.ToString());
+                    DbHelperSqlDbEx.ExecuteSql(strSql.ToString());
                 }
+                DbHelperSqlDbEx.Close();
             } 
 
         }
