@@ -45,6 +45,7 @@ namespace OBMEVAN.Data.SqlDbDAL
         public int Add(System.Collections.Generic.List<OBMEVAN.Data.Model.AccMonitorLog> list)
         {
             StringBuilder strSql = new StringBuilder();
+            bool failed = false;
             if (list != null && list.Count > 0)
             {
                 for (int i = 0; i < list.Count; i++)
@@ -57,12 +58,13 @@ namespace OBMEVAN.Data.SqlDbDAL
                     }
                     catch (Exception)
                     {
+                        failed = true;
                     }
 
                 }
                 OBMEVAN.Data.DBUtility.DbHelperSQL.Close();
             }
-            return 1;
+            return failed ? 0 : 1;
         }
 		/// <summary>
 		/// 增加一条数据
