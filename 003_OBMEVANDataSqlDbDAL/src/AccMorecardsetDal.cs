@@ -165,8 +165,17 @@ namespace OBMEVAN.Data.SqlDbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from acc_morecardset ");
-			strSql.Append(" where id in ("+idlist + ")  ");
-			int rows=DbHelperSQL.ExecuteSql(strSql.ToString());
+			string[] ids = idlist.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			SqlParameter[] parameters = new SqlParameter[ids.Length];
+			strSql.Append(" where id in (");
+			for (int i = 0; i < ids.Length; i++)
+			{
+				parameters[i] = new SqlParameter("@p_id" + i, SqlDbType.Int, 4);
+				parameters[i].Value = int.Parse(ids[i].Trim());
+				strSql.Append((i > 0 ? "," : "") + "@p_id" + i);
+			}
+			strSql.Append(")  ");
+			int rows=DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
 			{
 				return true;
