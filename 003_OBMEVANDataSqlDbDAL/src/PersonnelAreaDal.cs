@@ -82,7 +82,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 					new SqlParameter("@p_delete_operator", SqlDbType.VarChar,50),
 					new SqlParameter("@p_delete_time", SqlDbType.DateTime),
 					new SqlParameter("@p_status", SqlDbType.Int,4),
-					new SqlParameter("@p_areaid", SqlDbType.Int,4),
+					new SqlParameter("@p_areaid", SqlDbType.VarChar,50),
 					new SqlParameter("@p_areaname", SqlDbType.VarChar,50),
 					new SqlParameter("@p_parent_id", SqlDbType.Int,4),
 					new SqlParameter("@p_remark", SqlDbType.VarChar,50)};
@@ -127,7 +127,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 					new SqlParameter("@p_delete_operator", SqlDbType.VarChar,50),
 					new SqlParameter("@p_delete_time", SqlDbType.DateTime),
 					new SqlParameter("@p_status", SqlDbType.Int,4),
-					new SqlParameter("@p_areaid", SqlDbType.Int,4),
+					new SqlParameter("@p_areaid", SqlDbType.VarChar,50),
 					new SqlParameter("@p_areaname", SqlDbType.VarChar,50),
 					new SqlParameter("@p_parent_id", SqlDbType.Int,4),
 					new SqlParameter("@p_remark", SqlDbType.VarChar,50),
