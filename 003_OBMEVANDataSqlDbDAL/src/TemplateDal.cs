@@ -463,6 +463,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 			}
 			if (dr["USETYPE"] != null && dr["USETYPE"].ToString() != "")
 			{
+				model.USETYPE=(short)dr["USETYPE"];
 			}
 			if (dr["EMACHINENUM"] != null && dr["EMACHINENUM"].ToString() != "")
 			{
@@ -478,6 +479,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 			}
 			if (dr["DivisionFP"] != null && dr["DivisionFP"].ToString() != "")
 			{
+				model.DivisionFP=(short)dr["DivisionFP"];
 			}
 			if (dr["TEMPLATE4"] != null && dr["TEMPLATE4"].ToString() != "")
 			{
