@@ -26,10 +26,9 @@ namespace OBMEVAN.ConfigManager
         public const int systemManager = 5;
 
         /// <summary>
-        /// Starts as an empty user, not null, so GetPermission checks its username instead of
-        /// returning 0 at once.
+        /// Starts as null until a user logs in, so GetPermission returns 0 before login.
         /// </summary>
-        private static AuthUser m_sysUser = new AuthUser();
+        private static AuthUser m_sysUser = null;
 
         /// <summary>
         /// 获取所对应的权限
