@@ -31,9 +31,9 @@ namespace OBMEVAN.ConfigManager
                     }
                     m_logFile = dirInfo.FullName + "\\ex" + m_lastDate.Hour.ToString("00") + ".txt";
 
-                    // Folders are named by day of month only, so an older file at this path is
-                    // deleted rather than appended to.
-                    if (File.Exists(m_logFile))
+                    // Folders are named by day of month only, so a file at this path last written
+                    // before the current hour is deleted rather than appended to.
+                    if (File.Exists(m_logFile) && File.GetLastWriteTime(m_logFile) < new DateTime(m_lastDate.Year, m_lastDate.Month, m_lastDate.Day, m_lastDate.Hour, 0, 0))
                     {
                         File.Delete(m_logFile);
                     }
