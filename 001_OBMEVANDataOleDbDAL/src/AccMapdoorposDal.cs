@@ -82,7 +82,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			strSql.Append("map_id=@p_map_id,");
 			strSql.Append("[width]=@p_width,");
 			strSql.Append("[left]=@p_left,");
-			strSql.Append("[top]=@p_top");
+			strSql.Append("[top]=@p_top,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where [id]=@p_id");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@p_change_operator", OleDbType.VarChar,50),
@@ -96,8 +97,8 @@ namespace OBMEVAN.Data.OleDbDAL
 					new OleDbParameter("@p_width", OleDbType.Integer,4),
 					new OleDbParameter("@p_left", OleDbType.Integer,4),
 					new OleDbParameter("@p_top", OleDbType.Integer,4),
-					new OleDbParameter("@p_id", OleDbType.Integer,4),
-					new OleDbParameter("@p_status", OleDbType.Integer,4)};
+					new OleDbParameter("@p_status", OleDbType.Integer,4),
+					new OleDbParameter("@p_id", OleDbType.Integer,4)};
 			parameters[0].Value = model.change_operator;
 			parameters[1].Value = model.change_time;
 			parameters[2].Value = model.create_operator;
@@ -109,8 +110,8 @@ namespace OBMEVAN.Data.OleDbDAL
 			parameters[8].Value = model.width;
 			parameters[9].Value = model.left;
 			parameters[10].Value = model.top;
-			parameters[11].Value = model.id;
-			parameters[12].Value = model.status;
+			parameters[11].Value = model.status;
+			parameters[12].Value = model.id;
 
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)

@@ -126,7 +126,8 @@ namespace OBMEVAN.Data.SqlDbDAL
 			strSql.Append("start_date=@p_start_date,");
 			strSql.Append("end_date=@p_end_date,");
 			strSql.Append("loop_by_year=@p_loop_by_year,");
-			strSql.Append("[memo]=@p_memo");
+			strSql.Append("[memo]=@p_memo,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where [id]=@p_id ");
 			SqlParameter[] parameters = {
 					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),

@@ -128,7 +128,8 @@ namespace OBMEVAN.Data.SqlDbDAL
 			strSql.Append("action_type=@p_action_type,");
 			strSql.Append("delay_time=@p_delay_time,");
 			strSql.Append("video_linkageio_id=@p_video_linkageio_id,");
-			strSql.Append("lchannel_num=@p_lchannel_num");
+			strSql.Append("lchannel_num=@p_lchannel_num,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where id=@p_id");
 			SqlParameter[] parameters = {
 					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),

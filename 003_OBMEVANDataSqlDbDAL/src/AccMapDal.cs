@@ -106,7 +106,8 @@ namespace OBMEVAN.Data.SqlDbDAL
 			strSql.Append("map_path=@p_map_path,");
 			strSql.Append("area_id=@p_area_id,");
 			strSql.Append("width=@p_width,");
-			strSql.Append("height=@p_height");
+			strSql.Append("height=@p_height,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where id=@p_id");
      			SqlParameter[] parameters = {
 					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),

@@ -83,7 +83,8 @@ namespace OBMEVAN.Data.SqlDbDAL
 			strSql.Append("map_id=@p_map_id,");
 			strSql.Append("[width]=@p_width,");
 			strSql.Append("[left]=@p_left,");
-			strSql.Append("[top]=@p_top");
+			strSql.Append("[top]=@p_top,");
+			strSql.Append("status=@p_status");
 			strSql.Append(" where [id]=@p_id");
 			SqlParameter[] parameters = {
 					new SqlParameter("@p_change_operator", SqlDbType.VarChar,50),
