@@ -297,7 +297,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  ");
-			strSql.Append(" id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_door_id,map_id,width,left,top ");
+			strSql.Append(" id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_door_id,map_id,width,[left],[top] ");
 			strSql.Append(" from acc_mapdoorpos ");
 			strSql.Append(" where id="+id+"" );
 			DataSet ds=DbHelperSQL.Query(strSql.ToString());
@@ -315,7 +315,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_door_id,map_id,width,left,top ");
+			strSql.Append("select id,change_operator,change_time,create_operator,create_time,delete_operator,delete_time,status,map_door_id,map_id,width,[left],[top] ");
 			strSql.Append(" FROM acc_mapdoorpos ");
 			if(strWhere.Trim()!="")
 			{
