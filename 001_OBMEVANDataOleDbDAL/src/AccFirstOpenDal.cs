@@ -149,6 +149,14 @@ namespace OBMEVAN.Data.OleDbDAL
 		/// </summary>
 		public bool DeleteList(string idlist )
 		{
+			foreach (string idItem in (idlist ?? "").Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(idItem.Trim(), out idValue))
+				{
+					return false;
+				}
+			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from acc_firstopen ");
 			strSql.Append(" where id in ("+idlist + ")  ");

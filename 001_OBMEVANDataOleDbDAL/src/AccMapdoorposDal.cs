@@ -189,6 +189,14 @@ namespace OBMEVAN.Data.OleDbDAL
 		
 		public bool DeleteList(string idlist )
 		{
+			foreach (string idItem in (idlist ?? "").Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(idItem.Trim(), out idValue))
+				{
+					return false;
+				}
+			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from acc_mapdoorpos ");
 			strSql.Append(" where id in ("+idlist + ")  ");

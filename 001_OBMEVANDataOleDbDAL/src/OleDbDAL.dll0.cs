@@ -162,6 +162,14 @@ namespace OBMEVAN.Data.OleDbDAL
 		/// </summary>
 		public bool DeleteList(string idlist )
 		{
+			foreach (string idItem in (idlist ?? "").Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(idItem.Trim(), out idValue))
+				{
+					return false;
+				}
+			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from areaadmin ");
 			strSql.Append(" where id in ("+idlist + ")  ");

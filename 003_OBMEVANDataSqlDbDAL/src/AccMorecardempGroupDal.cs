@@ -187,6 +187,14 @@ namespace OBMEVAN.Data.SqlDbDAL
         /// </summary>
         public bool DeleteList(string idlist)
         {
+            foreach (string idItem in (idlist ?? "").Split(','))
+            {
+                int idValue;
+                if (!int.TryParse(idItem.Trim(), out idValue))
+                {
+                    return false;
+                }
+            }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from acc_morecardempgroup ");
             strSql.Append(" where id in (" + idlist + ")  ");

@@ -185,6 +185,14 @@ namespace OBMEVAN.Data.SqlDbDAL
 		/// </summary>
 		public bool DeleteList(string idlist )
 		{
+			foreach (string idItem in (idlist ?? "").Split(','))
+			{
+				int idValue;
+				if (!int.TryParse(idItem.Trim(), out idValue))
+				{
+					return false;
+				}
+			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from personnel_area ");
 			strSql.Append(" where areaid in ("+idlist + ")  ");
