@@ -78,6 +78,7 @@ namespace OBMEVAN.Data.SqlDbDAL
 					new SqlParameter("@SN", SqlDbType.Int,4),
 					new SqlParameter("@UTime", SqlDbType.DateTime)};
             DbHelperSqlDbEx.Open();
+            DataException failure = null;
            for (int i = 0; i < list.Count; i++)
             {
                Model.Template model= list[i];
@@ -109,9 +110,16 @@ namespace OBMEVAN.Data.SqlDbDAL
                parameters[25].Value=model.SN;
                parameters[26].Value=model.UTime;
 
-              DbHelperSqlDbEx.ExecuteSql(strSql.ToString(),parameters);
+              if (DbHelperSqlDbEx.ExecuteSql(strSql.ToString(),parameters) < 0 && failure == null)
+              {
+                 failure = new DataException("Insert failed at list index " + i + "; the other rows were still attempted.");
+              }
             }
             DbHelperSqlDbEx.Close();
+            if (failure != null)
+            {
+               throw failure;
+            }
          }
       }
 
