@@ -107,6 +107,7 @@ namespace OBMEVAN.Data.SqlDbDAL
         /// <returns></returns>
         public int Add(List<Model.CheckInOut> list)
         {
+            bool failed = false;
             if (list != null && list.Count > 0)
             {
                 for (var r = 0; r < list.Count; r++)
@@ -119,11 +120,12 @@ namespace OBMEVAN.Data.SqlDbDAL
                     }
                     catch (Exception)
                     {
+                        failed = true;
                     }
                 }
                 DbHelperSQL.Close();
             }
-            return 1;
+            return failed ? 0 : 1;
         }
 
         public bool Update(Model.CheckInOut model)
