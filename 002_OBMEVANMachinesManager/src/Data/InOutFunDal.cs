@@ -192,12 +192,16 @@ namespace OBMEVAN.MachinesManager.Data
                 for (int i = 0; i < list.Count; i++)
                 {
                     obj = list[i];
-                    // Entries without an Index are skipped. If every entry is skipped, the
-                    // condition sent is empty, the same as in Delete().
+                    // Entries without an Index are skipped. If every entry is skipped, nothing
+                    // is sent, since Delete() uses an empty condition to clear the whole table.
                     if (!string.IsNullOrEmpty(obj.Index))
                     {
                         sb.Append("Index=" + obj.Index + "\r\n");
                     }
+                }
+                if (sb.Length == 0)
+                {
+                    return 0;
                 }
                 try
                 {

@@ -188,7 +188,7 @@ namespace OBMEVAN.MachinesManager.Data
 
         /// <summary>
         /// Entries with an empty Pin are skipped. The rest are joined by "\r\n" into one
-        /// DeleteDeviceData call.
+        /// DeleteDeviceData call; with none, nothing is sent and 0 is returned.
         /// </summary>
         public int Delete(List<ObjTransAction> list)
         {
@@ -209,6 +209,10 @@ namespace OBMEVAN.MachinesManager.Data
                         sb.Append("Time_second=" + st.Time_second + "\t");
                         sb.Append("Verified=" + (int)st.Verified + "\r\n");
                     }
+                }
+                if (sb.Length == 0)
+                {
+                    return 0;
                 }
                 try
                 {
