@@ -75,10 +75,13 @@ namespace OBMEVAN.Tests
         }
 
         [TestMethod]
-        public void PermissionIsAdminFullEmptyFullElseTheAreasDigit()
+        public void PermissionIsNoneBeforeLoginThenAdminFullEmptyFullElseTheAreasDigit()
         {
             try
             {
+                // No user has logged in yet, and no permission string is set.
+                Assert.AreEqual(0, SysInfos.GetPermission(SysInfos.Device));
+
                 SysInfos.SysUserInfo = new AuthUser { username = "admin" };
                 SysInfos.UserPermission = "0000000";
                 Assert.AreEqual(3, SysInfos.GetPermission(SysInfos.Device));
@@ -98,7 +101,7 @@ namespace OBMEVAN.Tests
             }
             finally
             {
-                SysInfos.SysUserInfo = new AuthUser();
+                SysInfos.SysUserInfo = null;
                 SysInfos.UserPermission = null;
             }
         }

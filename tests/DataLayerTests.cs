@@ -171,12 +171,14 @@ namespace OBMEVAN.Tests
             int user = S<IUserInfo>().GetUserID("7");
             byte[] print = { 1, 2, 3, 250 };
             S<ITemplate>().Add(new List<Template> {
-                new Template { USERID = user, FINGERID = 6, TempPlate = print, Flag = 1, UTime = new DateTime(2024, 5, 6, 7, 8, 9) } });
+                new Template { USERID = user, FINGERID = 6, TempPlate = print, Flag = 1, USETYPE = 2, DivisionFP = 1, UTime = new DateTime(2024, 5, 6, 7, 8, 9) } });
             int id = Id(S<ITemplate>().GetList("USERID=" + user), "TEMPLATEID");
             Template t = D<ITemplate>().GetModel(id);
             Assert.AreEqual(6, t.FINGERID);
             CollectionAssert.AreEqual(print, t.TempPlate);
             Assert.AreEqual((short)1, t.Flag);
+            Assert.AreEqual((short)2, t.USETYPE);
+            Assert.AreEqual((short)1, t.DivisionFP);
             Assert.AreEqual(new DateTime(2024, 5, 6, 7, 8, 9), t.UTime);
         }
 
@@ -206,6 +208,36 @@ namespace OBMEVAN.Tests
             int seg = AddTimeseg("Day");
             Assert.AreEqual(seg, S<IAccTimeseg>().Search("Day"));
             Assert.AreEqual(-1, S<IAccTimeseg>().Search("Night"));
+        }
+
+        [TestMethod]
+        public void UpdatesWriteTheStatus()
+        {
+            S<IAccHolidays>().Add(new AccHolidays { holiday_name = "New Year", start_date = new DateTime(2024, 1, 1), end_date = new DateTime(2024, 1, 1) });
+            AccHolidays holiday = D<IAccHolidays>().GetModel(Id(S<IAccHolidays>().GetList("")));
+            holiday.status = 1;
+            Assert.IsTrue(S<IAccHolidays>().Update(holiday));
+            Assert.AreEqual(1, ((AccHolidays)D<IAccHolidays>().GetModel(int.Parse(holiday.id))).status);
+
+            S<IAccMap>().Add(new AccMap { map_name = "floor 1", map_path = "f1.png" });
+            AccMap map = D<IAccMap>().GetModel(Id(S<IAccMap>().GetList("")));
+            map.status = 1;
+            Assert.IsTrue(S<IAccMap>().Update(map));
+            Assert.AreEqual(1, ((AccMap)D<IAccMap>().GetModel(map.id)).status);
+
+            S<IAccMapdoorpos>().Add(new AccMapdoorpos { map_id = map.id, map_door_id = 4, left = 30, top = 40 });
+            AccMapdoorpos pos = D<IAccMapdoorpos>().GetModel(Id(S<IAccMapdoorpos>().GetList("")));
+            pos.status = 1;
+            Assert.IsTrue(S<IAccMapdoorpos>().Update(pos));
+            AccMapdoorpos read = D<IAccMapdoorpos>().GetModel(pos.id);
+            Assert.AreEqual(1, read.status);
+            Assert.AreEqual(40, read.top);
+
+            S<IAccLinkAgeIo>().Add(new AccLinkAgeIo { device_id = 1 });
+            AccLinkAgeIo link = D<IAccLinkAgeIo>().GetModel(Id(S<IAccLinkAgeIo>().GetList("")));
+            link.status = 1;
+            Assert.IsTrue(S<IAccLinkAgeIo>().Update(link));
+            Assert.AreEqual(1, ((AccLinkAgeIo)D<IAccLinkAgeIo>().GetModel(link.id)).status);
         }
 
         [TestMethod]

@@ -293,6 +293,40 @@ namespace OBMEVAN.Tests
             Assert.AreEqual(0, tr.Delete());
             Assert.AreEqual(0, tr.GetAllCount());
         }
+
+        [TestMethod]
+        public void AListDeleteWhoseEntriesHaveNoKeyDeletesNothing()
+        {
+            HostApplication app = Panel.Load();
+            Action<int, int> nothingGone = (ret, count) => { Assert.AreEqual(0, ret); Assert.AreEqual(1, count); };
+            IUserAuthorize auth = Panel.Get<IUserAuthorize>(app);
+            auth.Add(new ObjUserAuthorize { Pin = "1", AuthorizeDoorId = 1, AuthorizeTimezoneId = 1 });
+            nothingGone(auth.Delete(new List<ObjUserAuthorize> { new ObjUserAuthorize() }), auth.GetAllCount());
+            ITimeZone tz = Panel.Get<ITimeZone>(app);
+            tz.Add(new ObjTimeZone { TimezoneId = "2" });
+            nothingGone(tz.Delete(new List<ObjTimeZone> { new ObjTimeZone() }), tz.GetAllCount());
+            IHoliday hd = Panel.Get<IHoliday>(app);
+            hd.Add(new ObjHoliday { Holiday = "20240501" });
+            nothingGone(hd.Delete(new List<ObjHoliday> { new ObjHoliday() }), hd.GetAllCount());
+            IFirstCard fc = Panel.Get<IFirstCard>(app);
+            fc.Add(new ObjFirstCard { Pin = "1", DoorID = 1, TimezoneID = 1 });
+            nothingGone(fc.Delete(new List<ObjFirstCard> { new ObjFirstCard() }), fc.GetAllCount());
+            IMultimCard mc = Panel.Get<IMultimCard>(app);
+            mc.Add(new ObjMultimCard { Index = "1", DoorId = 1 });
+            nothingGone(mc.Delete(new List<ObjMultimCard> { new ObjMultimCard() }), mc.GetAllCount());
+            IInOutFun io = Panel.Get<IInOutFun>(app);
+            io.Add(new ObjInOutFun { Index = "1" });
+            nothingGone(io.Delete(new List<ObjInOutFun> { new ObjInOutFun() }), io.GetAllCount());
+            ITemplateV10 tp = Panel.Get<ITemplateV10>(app);
+            tp.Add(new List<ObjTemplateV10> { new ObjTemplateV10 { Pin = "1", Size = 4, Template = "AAAA" } });
+            nothingGone(tp.Delete(new List<ObjTemplateV10> { new ObjTemplateV10() }), tp.GetAllCount());
+            IFVTemplate fv = Panel.Get<IFVTemplate>(app);
+            fv.Add(new List<ObjFVTemplate> { new ObjFVTemplate { Pin2 = "1", Size = 3, Fv = "abc" } });
+            nothingGone(fv.Delete(new List<ObjFVTemplate> { new ObjFVTemplate() }), fv.GetAllCount());
+            ITransAction tr = Panel.Get<ITransAction>(app);
+            tr.Add(new ObjTransAction { Pin = "1", DoorID = 1, Time_second = 100 });
+            nothingGone(tr.Delete(new List<ObjTransAction> { new ObjTransAction() }), tr.GetAllCount());
+        }
     }
 
     [TestClass]
