@@ -19,4 +19,4 @@ admin() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtA "$@"; }
     admin -c "create database belvifen owner belvifen"
 
 PGPASSWORD=belvifen PGOPTIONS=--client-min-messages=warning psql -h localhost -U belvifen -d belvifen -v ON_ERROR_STOP=1 -q \
-    -f BelviFen.DAL/schema.sql -f 006_BelviFenTest/seed.sql
+    -f BelviFen.DAL/schema.sql -f BelviFen.Test/seed.sql
