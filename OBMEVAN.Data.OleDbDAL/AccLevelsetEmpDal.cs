@@ -59,6 +59,7 @@ namespace OBMEVAN.Data.OleDbDAL
 
                 DbHelperOleDbEx.Open();
                 DbHelperOleDbEx.BeginTransaction();
+                bool failed = false;
                 for (int i = 0; i < list.Count; i++)
                 {
                     Model.AccLevelsetEmp model = list[i];
@@ -69,10 +70,13 @@ namespace OBMEVAN.Data.OleDbDAL
                     int rows = DbHelperOleDbEx.ExecuteSqlEx(strSql.ToString(), parameters);
                     if (rows < 0)
                     {
+                        failed = true;
                         break;
                     }
                 }
-                DbHelperOleDbEx.Commit();
+                //有一条失败则不提交，关闭连接时事务回滚
+                if (!failed)
+                    DbHelperOleDbEx.Commit();
                 DbHelperOleDbEx.Close();
             }
         }
