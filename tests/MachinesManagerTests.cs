@@ -347,13 +347,14 @@ namespace OBMEVAN.Tests
         public void DoorParamReadsBackForDoor2()
         {
             IDeviceParam dp = Panel.Get<IDeviceParam>(Panel.Load());
-            ObjDoorInfo door = new ObjDoorInfo { DoorType = DoorType.DT02, DoorForcePassWord = "123", DoorDrivertime = 5, DoorValidTZ = 1, DoorVerifyType = 6 };
-            Assert.AreEqual(0, dp.SetDoorParam(door, new OBMEVAN.Data.Model.Machines()));
+            ObjDoorInfo door = new ObjDoorInfo { DoorType = DoorType.DT02, DoorForcePassWord = "123", DoorDrivertime = 5, DoorValidTZ = 1, DoorVerifyType = 6, DoorReaderIOState = 1 };
+            Assert.AreEqual(0, dp.SetDoorParam(door, new OBMEVAN.Data.Model.Machines { device_type = 12 }));
             ObjDoorInfo read = new ObjDoorInfo { DoorType = DoorType.DT02 };
             Assert.AreEqual(0, dp.GetDoorInfo(read));
             Assert.AreEqual("123", read.DoorForcePassWord);
             Assert.AreEqual(5, read.DoorDrivertime);
             Assert.AreEqual(6, read.DoorVerifyType);
+            Assert.AreEqual(1, read.DoorReaderIOState);
             ObjDoorInfo door1 = new ObjDoorInfo { DoorType = DoorType.DT01 };
             dp.GetDoorInfo(door1);
             Assert.IsNull(door1.DoorForcePassWord);

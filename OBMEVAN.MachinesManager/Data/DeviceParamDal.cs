@@ -66,24 +66,24 @@ namespace OBMEVAN.MachinesManager.Data
             int ret = m_errorNo;
             if (m_devServer != null && model!=null)
             {
-                // A 10 KB buffer is enough here because only the thirteen keys of one door are
-                // requested.
+                // A 10 KB buffer is enough here because only the thirteen keys of one door and
+                // Reader1IOState are requested.
                 int new_size = 1024 * 10;
                 byte[] buffer = new byte[new_size];
                 string pars = "";
                 switch (model.DoorType)
                 { 
                     case DoorType.DT01:
-                        pars = "Door1ForcePassWord,Door1SupperPassWord,Door1CloseAndLock,Door1SensorType,Door1Drivertime,Door1Detectortime,Door1VerifyType,Door1MultiCardOpenDoor,Door1FirstCardOpenDoor,Door1ValidTZ,Door1KeepOpenTimeZone,Door1Intertime,Door1CancelKeepOpenDay";
+                        pars = "Door1ForcePassWord,Door1SupperPassWord,Door1CloseAndLock,Door1SensorType,Door1Drivertime,Door1Detectortime,Door1VerifyType,Door1MultiCardOpenDoor,Door1FirstCardOpenDoor,Door1ValidTZ,Door1KeepOpenTimeZone,Door1Intertime,Door1CancelKeepOpenDay,Reader1IOState";
                         break;
                     case DoorType.DT02:
-                        pars = "Door2ForcePassWord,Door2SupperPassWord,Door2CloseAndLock,Door2SensorType,Door2Drivertime,Door2Detectortime,Door2VerifyType,Door2MultiCardOpenDoor,Door2FirstCardOpenDoor,Door2ValidTZ,Door2KeepOpenTimeZone,Door2Intertime,Door2CancelKeepOpenDay";
+                        pars = "Door2ForcePassWord,Door2SupperPassWord,Door2CloseAndLock,Door2SensorType,Door2Drivertime,Door2Detectortime,Door2VerifyType,Door2MultiCardOpenDoor,Door2FirstCardOpenDoor,Door2ValidTZ,Door2KeepOpenTimeZone,Door2Intertime,Door2CancelKeepOpenDay,Reader1IOState";
                         break;
                     case DoorType.DT03:
-                        pars = "Door3ForcePassWord,Door3SupperPassWord,Door3CloseAndLock,Door3SensorType,Door3Drivertime,Door3Detectortime,Door3VerifyType,Door3MultiCardOpenDoor,Door3FirstCardOpenDoor,Door3ValidTZ,Door3KeepOpenTimeZone,Door3Intertime,Door3CancelKeepOpenDay";
+                        pars = "Door3ForcePassWord,Door3SupperPassWord,Door3CloseAndLock,Door3SensorType,Door3Drivertime,Door3Detectortime,Door3VerifyType,Door3MultiCardOpenDoor,Door3FirstCardOpenDoor,Door3ValidTZ,Door3KeepOpenTimeZone,Door3Intertime,Door3CancelKeepOpenDay,Reader1IOState";
                         break;
                     case DoorType.DT04:
-                        pars = "Door4ForcePassWord,Door4SupperPassWord,Door4CloseAndLock,Door4SensorType,Door4Drivertime,Door4Detectortime,Door4VerifyType,Door4MultiCardOpenDoor,Door4FirstCardOpenDoor,Door4ValidTZ,Door4KeepOpenTimeZone,Door4Intertime,Door4CancelKeepOpenDay";
+                        pars = "Door4ForcePassWord,Door4SupperPassWord,Door4CloseAndLock,Door4SensorType,Door4Drivertime,Door4Detectortime,Door4VerifyType,Door4MultiCardOpenDoor,Door4FirstCardOpenDoor,Door4ValidTZ,Door4KeepOpenTimeZone,Door4Intertime,Door4CancelKeepOpenDay,Reader1IOState";
                         break;
                     default:
                         // An unrecognised door type returns m_errorNo without contacting the
@@ -109,8 +109,8 @@ namespace OBMEVAN.MachinesManager.Data
                                 // matching model field keeps its previous value.
                                 if (ps != null && ps.Length == 2 && !string.IsNullOrEmpty(ps[1]))
                                 {
-                                    // IndexOf(...) > 0 rather than >= 0 is deliberate: every key
-                                    // begins with "DoorN", so the match is never at position 0.
+                                    // IndexOf(...) > 0: the door keys begin with "DoorN", so their
+                                    // match is never at position 0; Reader1IOState's is, so it uses >= 0.
                                     // The order matters: "drivertime" is tested after
                                     // "detectortime", and neither substring contains the other. A
                                     // non-numeric value makes int.Parse throw, and that exception
@@ -141,7 +141,7 @@ namespace OBMEVAN.MachinesManager.Data
                                         model.DoorValidTZ = int.Parse(ps[1]);
                                     else if (ps[0].ToLower().IndexOf("verifytype") > 0)
                                         model.DoorVerifyType = int.Parse(ps[1]);
-                                    else if (ps[0].ToLower().IndexOf("reader1iostate") > 0 && int.Parse(ps[1]) >= 0 && int.Parse(ps[1])<=1)
+                                    else if (ps[0].ToLower().IndexOf("reader1iostate") >= 0 && int.Parse(ps[1]) >= 0 && int.Parse(ps[1])<=1)
                                         model.DoorReaderIOState = int.Parse(ps[1]);
                                 }
                             }
