@@ -74,22 +74,23 @@ namespace OBMEVAN.MachinesManager.Data
                 switch (model.DoorType)
                 { 
                     case DoorType.DT01:
-                        pars = "Door1ForcePassWord,Door1SupperPassWord,Door1CloseAndLock,Door1SensorType,Door1Drivertime,Door1Detectortime,Door1VerifyType,Door1MultiCardOpenDoor,Door1FirstCardOpenDoor,Door1ValidTZ,Door1KeepOpenTimeZone,Door1Intertime,Door1CancelKeepOpenDay,Reader1IOState";
+                        pars = "Door1ForcePassWord,Door1SupperPassWord,Door1CloseAndLock,Door1SensorType,Door1Drivertime,Door1Detectortime,Door1VerifyType,Door1MultiCardOpenDoor,Door1FirstCardOpenDoor,Door1ValidTZ,Door1KeepOpenTimeZone,Door1Intertime,Door1CancelKeepOpenDay";
                         break;
                     case DoorType.DT02:
-                        pars = "Door2ForcePassWord,Door2SupperPassWord,Door2CloseAndLock,Door2SensorType,Door2Drivertime,Door2Detectortime,Door2VerifyType,Door2MultiCardOpenDoor,Door2FirstCardOpenDoor,Door2ValidTZ,Door2KeepOpenTimeZone,Door2Intertime,Door2CancelKeepOpenDay,Reader1IOState";
+                        pars = "Door2ForcePassWord,Door2SupperPassWord,Door2CloseAndLock,Door2SensorType,Door2Drivertime,Door2Detectortime,Door2VerifyType,Door2MultiCardOpenDoor,Door2FirstCardOpenDoor,Door2ValidTZ,Door2KeepOpenTimeZone,Door2Intertime,Door2CancelKeepOpenDay";
                         break;
                     case DoorType.DT03:
-                        pars = "Door3ForcePassWord,Door3SupperPassWord,Door3CloseAndLock,Door3SensorType,Door3Drivertime,Door3Detectortime,Door3VerifyType,Door3MultiCardOpenDoor,Door3FirstCardOpenDoor,Door3ValidTZ,Door3KeepOpenTimeZone,Door3Intertime,Door3CancelKeepOpenDay,Reader1IOState";
+                        pars = "Door3ForcePassWord,Door3SupperPassWord,Door3CloseAndLock,Door3SensorType,Door3Drivertime,Door3Detectortime,Door3VerifyType,Door3MultiCardOpenDoor,Door3FirstCardOpenDoor,Door3ValidTZ,Door3KeepOpenTimeZone,Door3Intertime,Door3CancelKeepOpenDay";
                         break;
                     case DoorType.DT04:
-                        pars = "Door4ForcePassWord,Door4SupperPassWord,Door4CloseAndLock,Door4SensorType,Door4Drivertime,Door4Detectortime,Door4VerifyType,Door4MultiCardOpenDoor,Door4FirstCardOpenDoor,Door4ValidTZ,Door4KeepOpenTimeZone,Door4Intertime,Door4CancelKeepOpenDay,Reader1IOState";
+                        pars = "Door4ForcePassWord,Door4SupperPassWord,Door4CloseAndLock,Door4SensorType,Door4Drivertime,Door4Detectortime,Door4VerifyType,Door4MultiCardOpenDoor,Door4FirstCardOpenDoor,Door4ValidTZ,Door4KeepOpenTimeZone,Door4Intertime,Door4CancelKeepOpenDay";
                         break;
                     default:
                         // An unrecognised door type returns m_errorNo without contacting the
                         // device.
                         return ret;
                 }
+                pars = pars + ",Reader1IOState";
                 ret = m_devServer.GetDeviceParam(ref buffer[0], new_size, pars);
                 if (ret >= 0)
                 {
